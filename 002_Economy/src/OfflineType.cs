@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// The two ways of going offline.
+/// </summary>
+public enum OfflineType {
+	HOME,
+	QUIT
+}

@@ -1,0 +1,4 @@
+/// <summary>
+/// Receives the raw server payload as a string.
+/// </summary>
+public delegate void OnServerCallback(string data);  

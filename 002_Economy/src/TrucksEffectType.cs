@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// The member names are used as they stand.
+/// </summary>
+public enum TrucksEffectType {
+	LevelUp,
+	ShouQuan
+}

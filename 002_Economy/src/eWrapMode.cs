@@ -1,0 +1,4 @@
+/// <summary>
+/// Play once, or loop.
+/// </summary>
+public enum eWrapMode{ ONCE, LOOP};
