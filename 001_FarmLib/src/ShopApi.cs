@@ -129,6 +129,42 @@ namespace FarmLib
 			}
 		}
 
+		public void DelGoods(string type, string fid, Action<int, string, string> action)
+		{
+			if (Impl == null)
+			{
+				if (action != null)
+				action.Invoke(0, "", "");
+			}
+			else
+			{
+				var go = FarmResultListener.newEvent("DelGoods", (json) =>
+					{
+						if (string.IsNullOrEmpty(json))
+						{
+							action.Invoke(0, "return data is empty", json);
+						}
+						else
+						{
+							var args = UCommonModule.Json.Deserialize(json) as Dictionary<string, object>;
+							if (args == null)
+							{
+								action.Invoke(0, "json is null", json);
+							}
+							else
+							{
+								action.Invoke(args.optInt("status"), args.optString("msg"), json);
+							}
+						}
+					});
+				if (Impl.DelGoods(type, fid, go.name))
+					return;
+				if (action != null)
+				action.Invoke(0, "", "");
+
+			}
+		}
+
 		/// <summary>
 		/// Routed to the backend's CheckFriendShop, not to a backend method named after this one.
 		/// </summary>

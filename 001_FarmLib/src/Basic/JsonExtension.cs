@@ -14,7 +14,7 @@ namespace FarmLib.Basic
 			if(!dict.ContainsKey(key)) return null;
 			return dict[key];
 		}
-		public static int optInt(this Dictionary<string,object> dict, string key, int def)
+		public static int optInt(this Dictionary<string,object> dict, string key, int def = 0)
 		{
 			if(dict == null) return def;
 			if(!dict.ContainsKey(key)) return def;
@@ -34,10 +34,11 @@ namespace FarmLib.Basic
 			if(!dict.ContainsKey(key)) return def;
 			var o = dict[key];
 			if(o == null) return def;
+			// A JSON bool arrives as a boxed bool and is read as it is.
+			if(o is bool) return (bool)o;
 			var v = o.ToString();
 			if(string.IsNullOrEmpty(v)) return def;
-			// Only the exact lower-case text matches. A boxed bool prints "True", which falls
-			// through to def.
+			// Of text, only the exact lower-case words match.
 			if(v.Equals("false")){
 				return false;
 			}
@@ -72,7 +73,7 @@ namespace FarmLib.Basic
 			if(float.TryParse(v,out value)) return value;
 			return def;
 		}
-		public static string optString(this Dictionary<string,object> dict,string key, string def)
+		public static string optString(this Dictionary<string,object> dict,string key, string def = "")
 		{
 			if(dict == null) return def;
 			if(!dict.ContainsKey(key)) return def;

@@ -30,9 +30,7 @@ namespace FarmLib.Rank
 		{
 			var t = new Dictionary<string,string>();
 			t["market"] = market;
-			// The entry name is passed exactly as written, and the helper must register the same
-			// string.
-			UCommonModule.TestHelper.invoke("market_updateMarke", UCommonModule.UPlatType.P_EDITOR.ToString(),t, s =>
+			UCommonModule.TestHelper.invoke("market_updateMarket", UCommonModule.UPlatType.P_EDITOR.ToString(),t, s =>
 				{
 					sendMessageToGameObject(callbackName, s);
 				});
