@@ -1,0 +1,6 @@
+/// <summary>
+/// A buyer's state. Declared for IBuyerState; nothing names a value of it.
+/// </summary>
+public enum BuyState
+{
+}

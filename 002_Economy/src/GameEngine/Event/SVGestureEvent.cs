@@ -1,0 +1,9 @@
+namespace GameEngine.Event
+{
+	/// <summary>
+	/// A touch gesture.
+	/// </summary>
+	public class SVGestureEvent
+	{
+	}
+}

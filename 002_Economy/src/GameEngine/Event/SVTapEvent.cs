@@ -1,0 +1,9 @@
+namespace GameEngine.Event
+{
+	/// <summary>
+	/// A tap.
+	/// </summary>
+	public class SVTapEvent : SVGestureEvent
+	{
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace GameEngine.UI.Core
+{
+	/// <summary>
+	/// A UI image.
+	/// </summary>
+	public class UISprite : MonoBehaviour
+	{
+	}
+}
