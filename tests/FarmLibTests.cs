@@ -44,6 +44,8 @@ public class FarmLibTests
 	{
 		AssertRequest(Call(a => ArchiveApi.Instance.GetTargetArchive("u7", "shelf", a)), "farm_getTargetArchive", "targetId", "u7", "archive_type", "shelf");
 		AssertRequest(Call(a => OnDevice(() => new ArchiveApi().GetTargetArchive("u7", "shelf", a))), "com.dorteza.sdk.net.archive.ArchiveApi.getTargetArchive", "0", "u7", "1", "shelf");
+		// A null action is allowed: the reply still arrives and is dropped.
+		ArchiveApi.Instance.GetTargetArchive("u7", "shelf", null);
 	}
 
 	[Fact]
@@ -72,6 +74,9 @@ public class FarmLibTests
 	{
 		AssertRequest(Call(a => MailApi.Instance.RmMail("101,102", a)), "market_rmMail", "mailIds", "101,102");
 		AssertRequest(Call(a => OnDevice(() => new MailApi().RmMail("101,102", a))), "com.dorteza.sdk.net.mail.MailApi.rmMail", "0", "101,102");
+		MailApi.Instance.RmMail("101,102", null);
+		MailApi.Instance.GetMails(null);
+		MailApi.Instance.Heart(null);
 	}
 
 	[Fact]

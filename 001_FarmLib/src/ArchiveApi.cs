@@ -68,6 +68,7 @@ namespace FarmLib
             var tmp = FarmResultListener.newEvent("RmArchive",
                 s =>
                 {
+                    if (action == null) return;
                     // An empty reply still reaches the caller, with status 0 and a message saying
                     // why, along with the raw string.
                     if (string.IsNullOrEmpty(s))
@@ -96,6 +97,7 @@ namespace FarmLib
                 return;
             }
 
+            GameObject.Destroy(tmp.gameObject);
             if (action != null) action(0, "", "");
         }
 
@@ -113,6 +115,7 @@ namespace FarmLib
             var tmp = FarmResultListener.newEvent("RmArchive",
                 s =>
                 {
+                    if (action == null) return;
                     if (string.IsNullOrEmpty(s))
                     {
                         action(0, "return data is empty", s);
@@ -134,6 +137,7 @@ namespace FarmLib
                 return;
             }
 
+            GameObject.Destroy(tmp.gameObject);
             if (action != null) action(0, "", "");
         }
 
@@ -152,6 +156,7 @@ namespace FarmLib
             var tmp = FarmResultListener.newEvent("SetArchive",
                 s =>
                 {
+                    if (action == null) return;
                     if (string.IsNullOrEmpty(s))
                     {
                         action(0, "return data is empty", s);
@@ -173,6 +178,7 @@ namespace FarmLib
                 return;
             }
 
+            GameObject.Destroy(tmp.gameObject);
             if (action != null) action(0, "", "");
         }
 
@@ -191,6 +197,7 @@ namespace FarmLib
             var tmp = FarmResultListener.newEvent("SetArchiveNew",
                 s =>
                 {
+                    if (action == null) return;
                     if (string.IsNullOrEmpty(s))
                     {
                         action(0, "return data is empty", s);
@@ -212,6 +219,7 @@ namespace FarmLib
                 return;
             }
 
+            GameObject.Destroy(tmp.gameObject);
             if (action != null) action(0, "", "");
         }
 
@@ -230,6 +238,7 @@ namespace FarmLib
             var tmp = FarmResultListener.newEvent("SetArchive",
                 s =>
                 {
+                    if (action == null) return;
                     if (string.IsNullOrEmpty(s))
                     {
                         action(0, "return data is empty", s);
@@ -251,6 +260,7 @@ namespace FarmLib
                 return;
             }
 
+            GameObject.Destroy(tmp.gameObject);
             if (action != null) action(0, "", "");
         }
     }

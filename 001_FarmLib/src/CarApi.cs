@@ -67,6 +67,7 @@ namespace FarmLib
                 // the implementation is given for its reply.
                 var share = FarmResultListener.newEvent("AddCarCountLimit",s =>
                 {
+                    if (action == null) return;
                     // An empty or null reply is reported as status 0 with this message, and the
                     // reply itself is still passed on.
                     if (string.IsNullOrEmpty(s)){action(0,"return data is empty",s);return;}
@@ -85,6 +86,7 @@ namespace FarmLib
                 // True means the request was handed off and action will come from the listener.
                 // False means nothing was sent.
                 if(Impl.AddCarCountLimit(share.name)) return;
+                GameObject.Destroy(share.gameObject);
                 // This case is reported at once, with empty msg and payload. That is how it
                 // differs from the reply cases, which always carry a message.
                 if (action != null) action(0, "", "");
@@ -98,6 +100,7 @@ namespace FarmLib
             {
                 var share = FarmResultListener.newEvent("BuyCar",s =>
                 {
+                    if (action == null) return;
                     if (string.IsNullOrEmpty(s)){action(0,"return data is empty",s);return;}
                     var res = Json.Deserialize(s) as Dictionary<string, object>;
                     if (res == null) action(0,"json is null",s);
@@ -107,6 +110,7 @@ namespace FarmLib
                     }
                 });
                 if(Impl.BuyCar(carId,share.name)) return;
+                GameObject.Destroy(share.gameObject);
                 if (action != null) action(0, "", "");
             }
         }
@@ -122,6 +126,7 @@ namespace FarmLib
             {
                 var share = FarmResultListener.newEvent("Cars",s =>
                 {
+                    if (action == null) return;
                     if (string.IsNullOrEmpty(s)){action(0,"return data is empty",s);return;}
                     var res = Json.Deserialize(s) as Dictionary<string, object>;
                     if (res == null) action(0,"json is null",s);
@@ -131,6 +136,7 @@ namespace FarmLib
                     }
                 });
                 if(Impl.Cars(share.name)) return;
+                GameObject.Destroy(share.gameObject);
                 if (action != null) action(0, "", "");
             }
         }
@@ -146,6 +152,7 @@ namespace FarmLib
             {
                 var share = FarmResultListener.newEvent("CellCars",s =>
                 {
+                    if (action == null) return;
                     if (string.IsNullOrEmpty(s)){action(0,"return data is empty",s);return;}
                     var res = Json.Deserialize(s) as Dictionary<string, object>;
                     if (res == null) action(0,"json is null",s);
@@ -155,6 +162,7 @@ namespace FarmLib
                     }
                 });
                 if(Impl.CellCars(carId,buyTime,share.name)) return;
+                GameObject.Destroy(share.gameObject);
                 if (action != null) action(0, "", "");
             }
         }
@@ -170,6 +178,7 @@ namespace FarmLib
             {
                 var share = FarmResultListener.newEvent("EndPark",s =>
                 {
+                    if (action == null) return;
                     if (string.IsNullOrEmpty(s)){action(0,"return data is empty",s);return;}
                     var res = Json.Deserialize(s) as Dictionary<string, object>;
                     if (res == null) action(0,"json is null",s);
@@ -179,6 +188,7 @@ namespace FarmLib
                     }
                 });
                 if(Impl.EndPark(targetUid,carId,buyTime,pos,num,share.name)) return;
+                GameObject.Destroy(share.gameObject);
                 if (action != null) action(0, "", "");
             }
         }
@@ -193,6 +203,7 @@ namespace FarmLib
             {
                 var share = FarmResultListener.newEvent("ParkCar",s =>
                 {
+                    if (action == null) return;
                     if (string.IsNullOrEmpty(s)){action(0,"return data is empty",s);return;}
                     var res = Json.Deserialize(s) as Dictionary<string, object>;
                     if (res == null) action(0,"json is null",s);
@@ -202,6 +213,7 @@ namespace FarmLib
                     }
                 });
                 if(Impl.ParkCar(targetUid,carId,buyTime,pos,share.name)) return;
+                GameObject.Destroy(share.gameObject);
                 if (action != null) action(0, "", "");
             }
         }
@@ -216,6 +228,7 @@ namespace FarmLib
             {
                 var share = FarmResultListener.newEvent("ParkLots",s =>
                 {
+                    if (action == null) return;
                     if (string.IsNullOrEmpty(s)){action(0,"return data is empty",s);return;}
                     var res = Json.Deserialize(s) as Dictionary<string, object>;
                     if (res == null) action(0,"json is null",s);
@@ -225,6 +238,7 @@ namespace FarmLib
                     }
                 });
                 if(Impl.ParkLots(targetId,share.name)) return;
+                GameObject.Destroy(share.gameObject);
                 if (action != null) action(0, "", "");
             }
         }
@@ -236,6 +250,7 @@ namespace FarmLib
             {
                 var share = FarmResultListener.newEvent("PleaseLeaveCar",s =>
                 {
+                    if (action == null) return;
                     if (string.IsNullOrEmpty(s)){action(0,"return data is empty",s);return;}
                     var res = Json.Deserialize(s) as Dictionary<string, object>;
                     if (res == null) action(0,"json is null",s);
@@ -245,6 +260,7 @@ namespace FarmLib
                     }
                 });
                 if(Impl.PleaseLeaveCar(targetUid,carId,buyTime,pos,num,share.name)) return;
+                GameObject.Destroy(share.gameObject);
                 if (action != null) action(0, "", "");
             }
         }
@@ -259,6 +275,7 @@ namespace FarmLib
             {
                 var share = FarmResultListener.newEvent("UnLockParkLot",s =>
                 {
+                    if (action == null) return;
                     if (string.IsNullOrEmpty(s)){action(0,"return data is empty",s);return;}
                     var res = Json.Deserialize(s) as Dictionary<string, object>;
                     if (res == null) action(0,"json is null",s);
@@ -268,6 +285,7 @@ namespace FarmLib
                     }
                 });
                 if(Impl.UnLockParkLot(pos,share.name)) return;
+                GameObject.Destroy(share.gameObject);
                 if (action != null) action(0, "", "");
             }
         }
@@ -282,6 +300,7 @@ namespace FarmLib
             {
                 var share = FarmResultListener.newEvent("UpgradeParkLot",s =>
                 {
+                    if (action == null) return;
                     if (string.IsNullOrEmpty(s)){action(0,"return data is empty",s);return;}
                     var res = Json.Deserialize(s) as Dictionary<string, object>;
                     if (res == null) action(0,"json is null",s);
@@ -291,6 +310,7 @@ namespace FarmLib
                     }
                 });
                 if(Impl.UpgradeParkLot(pos,share.name)) return;
+                GameObject.Destroy(share.gameObject);
                 if (action != null) action(0, "", "");
             }
         }

@@ -60,6 +60,7 @@ namespace FarmLib
             {
                 var share = FarmResultListener.newEvent("AddFriend",s =>
                 {
+                    if (action == null) return;
                     if (string.IsNullOrEmpty(s)){action(0,"return data is empty",s);return;}
                     var res = Json.Deserialize(s) as Dictionary<string, object>;
                     if (res == null) action(0,"json is null",s);
@@ -71,6 +72,7 @@ namespace FarmLib
                     }
                 });
                 if(Impl.AddFriend(friendId,share.name)) return;
+                GameObject.Destroy(share.gameObject);
                 if (action != null) action(0, "", "");
             }
         }
@@ -81,6 +83,7 @@ namespace FarmLib
             {
                 var share = FarmResultListener.newEvent("DelFriend",s =>
                 {
+                    if (action == null) return;
                     if (string.IsNullOrEmpty(s)){action(0,"return data is empty",s);return;}
                     var res = Json.Deserialize(s) as Dictionary<string, object>;
                     if (res == null) action(0,"json is null",s);
@@ -90,6 +93,7 @@ namespace FarmLib
                     }
                 });
                 if(Impl.DelFriend(friendId,share.name)) return;
+                GameObject.Destroy(share.gameObject);
                 // A false return is reported at once with status 0 and empty strings, the same as
                 // an absent implementation.
                 if (action != null) action(0, "", "");
@@ -102,6 +106,7 @@ namespace FarmLib
             {
                 var share = FarmResultListener.newEvent("FriendList",s =>
                 {
+                    if (action == null) return;
                     if (string.IsNullOrEmpty(s)){action(0,"return data is empty",s);return;}
                     var res = Json.Deserialize(s) as Dictionary<string, object>;
                     if (res == null) action(0,"json is null",s);
@@ -113,6 +118,7 @@ namespace FarmLib
                     }
                 });
                 if(Impl.FriendList(share.name)) return;
+                GameObject.Destroy(share.gameObject);
                 if (action != null) action(0, "", "");
             }
         }
@@ -124,6 +130,7 @@ namespace FarmLib
             {
                 var share = FarmResultListener.newEvent("FriendRecommend",s =>
                 {
+                    if (action == null) return;
                     if (string.IsNullOrEmpty(s)){action(0,"return data is empty",s);return;}
                     var res = Json.Deserialize(s) as Dictionary<string, object>;
                     if (res == null) action(0,"json is null",s);
@@ -135,6 +142,7 @@ namespace FarmLib
                     }
                 });
                 if(Impl.FriendRecommend(share.name)) return;
+                GameObject.Destroy(share.gameObject);
                 if (action != null) action(0, "", "");
             }
         }
@@ -150,6 +158,7 @@ namespace FarmLib
             {
                 var share = FarmResultListener.newEvent("GetFriendInfo",s =>
                 {
+                    if (action == null) return;
                     // An empty reply is reported with status 0 and this message rather than
                     // dropped, so action is still called.
                     if (string.IsNullOrEmpty(s)){action(0,"return data is empty",s);return;}
@@ -163,6 +172,7 @@ namespace FarmLib
                     }
                 });
                 if(Impl.GetFriendInfo(friendId,share.name)) return;
+                GameObject.Destroy(share.gameObject);
                 if (action != null) action(0, "", "");
             }
         }

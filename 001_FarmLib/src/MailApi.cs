@@ -53,6 +53,7 @@ namespace FarmLib
             {
                 var share = FarmResultListener.newEvent("GetMails",s =>
                 {
+                    if (action == null) return;
                     // Empty replies and non-object JSON both come back with status 0. The raw
                     // reply stays the third argument, and any mail list has to be read from there.
                     if (string.IsNullOrEmpty(s)){action(0,"return data is empty",s);return;}
@@ -64,6 +65,7 @@ namespace FarmLib
                     }
                 });
                 if(Impl.GetMails(share.name)) return;
+                GameObject.Destroy(share.gameObject);
                 if (action != null) action(0, "", "");
             }
         }
@@ -79,6 +81,7 @@ namespace FarmLib
             {
                 var share = FarmResultListener.newEvent("RmMail",s =>
                 {
+                    if (action == null) return;
                     if (string.IsNullOrEmpty(s)){action(0,"return data is empty",s);return;}
                     var res = Json.Deserialize(s) as Dictionary<string, object>;
                     if (res == null) action(0,"json is null",s);
@@ -88,6 +91,7 @@ namespace FarmLib
                     }
                 });
                 if(Impl.RmMail(mailIds,share.name)) return;
+                GameObject.Destroy(share.gameObject);
                 if (action != null) action(0, "", "");
             }
         }
@@ -99,6 +103,7 @@ namespace FarmLib
             {
                 var share = FarmResultListener.newEvent("Heart",s =>
                 {
+                    if (action == null) return;
                     if (string.IsNullOrEmpty(s)){action(0,"return data is empty",s);return;}
                     var res = Json.Deserialize(s) as Dictionary<string, object>;
                     if (res == null) action(0,"json is null",s);
@@ -110,6 +115,7 @@ namespace FarmLib
                 // False from Impl means no request was sent, so action is called at once with
                 // status 0 and empty strings.
                 if(Impl.Heart(share.name)) return;
+                GameObject.Destroy(share.gameObject);
                 if (action != null) action(0, "", "");
             }
         }

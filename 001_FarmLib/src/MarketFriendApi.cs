@@ -61,6 +61,7 @@ namespace FarmLib
                 // "FriendRecommend". So both classes register listeners under the same names.
                 var share = FarmResultListener.newEvent("AddFriend",s =>
                 {
+                    if (action == null) return;
                     // An empty reply still produces exactly one callback, with status 0 and this
                     // message.
                     if (string.IsNullOrEmpty(s)){action(0,"return data is empty",s);return;}
@@ -72,6 +73,7 @@ namespace FarmLib
                     }
                 });
                 if(Impl.AddFriend(fJoyId,content,share.name)) return;
+                GameObject.Destroy(share.gameObject);
                 if (action != null) action(0, "", "");
             }
         }
@@ -83,6 +85,7 @@ namespace FarmLib
             {
                 var share = FarmResultListener.newEvent("DelFriend",s =>
                 {
+                    if (action == null) return;
                     if (string.IsNullOrEmpty(s)){action(0,"return data is empty",s);return;}
                     var res = Json.Deserialize(s) as Dictionary<string, object>;
                     if (res == null) action(0,"json is null",s);
@@ -92,6 +95,7 @@ namespace FarmLib
                     }
                 });
                 if(Impl.DelFriend(fJoyId,share.name)) return;
+                GameObject.Destroy(share.gameObject);
                 if (action != null) action(0, "", "");
             }
         }
@@ -103,6 +107,7 @@ namespace FarmLib
             {
                 var share = FarmResultListener.newEvent("FriendInvite",s =>
                 {
+                    if (action == null) return;
                     if (string.IsNullOrEmpty(s)){action(0,"return data is empty",s);return;}
                     var res = Json.Deserialize(s) as Dictionary<string, object>;
                     if (res == null) action(0,"json is null",s);
@@ -118,6 +123,7 @@ namespace FarmLib
                 // If Impl returns false, action is called here rather than by the listener, with
                 // status 0 and empty strings.
                 if(Impl.FriendInvite(share.name)) return;
+                GameObject.Destroy(share.gameObject);
                 if (action != null) action(0, "", "");
             }
         }
@@ -132,6 +138,7 @@ namespace FarmLib
             {
                 var share = FarmResultListener.newEvent("FriendInviteResult",s =>
                 {
+                    if (action == null) return;
                     if (string.IsNullOrEmpty(s)){action(0,"return data is empty",s);return;}
                     var res = Json.Deserialize(s) as Dictionary<string, object>;
                     if (res == null) action(0,"json is null",s);
@@ -141,6 +148,7 @@ namespace FarmLib
                     }
                 });
                 if(Impl.FriendInviteResult(fJoyId,type,share.name)) return;
+                GameObject.Destroy(share.gameObject);
                 if (action != null) action(0, "", "");
             }
         }
@@ -152,6 +160,7 @@ namespace FarmLib
             {
                 var share = FarmResultListener.newEvent("FriendList",s =>
                 {
+                    if (action == null) return;
                     if (string.IsNullOrEmpty(s)){action(0,"return data is empty",s);return;}
                     var res = Json.Deserialize(s) as Dictionary<string, object>;
                     if (res == null) action(0,"json is null",s);
@@ -163,6 +172,7 @@ namespace FarmLib
                     }
                 });
                 if(Impl.FriendList(share.name)) return;
+                GameObject.Destroy(share.gameObject);
                 if (action != null) action(0, "", "");
             }
         }
@@ -174,6 +184,7 @@ namespace FarmLib
             {
                 var share = FarmResultListener.newEvent("FriendRecommend",s =>
                 {
+                    if (action == null) return;
                     if (string.IsNullOrEmpty(s)){action(0,"return data is empty",s);return;}
                     var res = Json.Deserialize(s) as Dictionary<string, object>;
                     if (res == null) action(0,"json is null",s);
@@ -185,6 +196,7 @@ namespace FarmLib
                     }
                 });
                 if(Impl.FriendRecommend(share.name)) return;
+                GameObject.Destroy(share.gameObject);
                 if (action != null) action(0, "", "");
             }
         }
@@ -199,6 +211,7 @@ namespace FarmLib
             {
                 var share = FarmResultListener.newEvent("FriendSearch",s =>
                 {
+                    if (action == null) return;
                     if (string.IsNullOrEmpty(s)){action(0,"return data is empty",s);return;}
                     var res = Json.Deserialize(s) as Dictionary<string, object>;
                     if (res == null) action(0,"json is null",s);
@@ -208,6 +221,7 @@ namespace FarmLib
                     }
                 });
                 if(Impl.FriendSearch(fJoyId,share.name)) return;
+                GameObject.Destroy(share.gameObject);
                 if (action != null) action(0, "", "");
             }
         }
@@ -222,6 +236,7 @@ namespace FarmLib
             {
                 var share = FarmResultListener.newEvent("FriendVisit",s =>
                 {
+                    if (action == null) return;
                     if (string.IsNullOrEmpty(s)){action(0,"return data is empty",s);return;}
                     var res = Json.Deserialize(s) as Dictionary<string, object>;
                     if (res == null) action(0,"json is null",s);
@@ -231,6 +246,7 @@ namespace FarmLib
                     }
                 });
                 if(Impl.FriendVisit(fJoyId,isNpc,share.name)) return;
+                GameObject.Destroy(share.gameObject);
                 if (action != null) action(0, "", "");
             }
         }

@@ -63,6 +63,7 @@ namespace FarmLib
 				// callback target.
 				var go = FarmResultListener.newEvent("SendMsg", (json) =>
 					{
+						if (action == null) return;
 						if (string.IsNullOrEmpty(json))
 						{
 							action.Invoke(0, "return data is empty", json);
@@ -84,6 +85,7 @@ namespace FarmLib
 					});
 				if (Impl.SendMsg(chatId, msg, level, name, face, go.name))
 					return;
+				GameObject.Destroy(go.gameObject);
 				// A false return means nothing was sent, so the caller hears status 0 with empty
 				// texts.
 				if (action != null)
@@ -103,6 +105,7 @@ namespace FarmLib
 			{
 				var go = FarmResultListener.newEvent("ReceiveMsg", (json) =>
 					{
+						if (action == null) return;
 						if (string.IsNullOrEmpty(json))
 						{
 							action.Invoke(0, "return data is empty", json);
@@ -122,6 +125,7 @@ namespace FarmLib
 					});
 				if (Impl.ReceiveMsg(chatId, level, go.name))
 					return;
+				GameObject.Destroy(go.gameObject);
 				if (action != null)
 				action.Invoke(0, "", "");
 
@@ -139,6 +143,7 @@ namespace FarmLib
 			{
 				var go = FarmResultListener.newEvent("SendMsgMarket", (json) =>
 					{
+						if (action == null) return;
 						if (string.IsNullOrEmpty(json))
 						{
 							action.Invoke(0, "return data is empty", json);
@@ -158,6 +163,7 @@ namespace FarmLib
 					});
 				if (Impl.SendMsgMarket(chatId, date, go.name))
 					return;
+				GameObject.Destroy(go.gameObject);
 				if (action != null)
 				action.Invoke(0, "", "");
 

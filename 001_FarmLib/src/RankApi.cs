@@ -64,6 +64,7 @@ namespace FarmLib
 				// valid callback target when the reply arrives.
 				var go = FarmResultListener.newEvent("RankView", (json) =>
 					{
+						if (action == null) return;
 						if (string.IsNullOrEmpty(json))
 						{
 							// An empty reply still reaches the caller, with status 0 and a message
@@ -89,6 +90,7 @@ namespace FarmLib
 				// with empty texts instead.
 				if (Impl.RankView(type, go.name))
 					return;
+				GameObject.Destroy(go.gameObject);
 				if (action != null)
 				action.Invoke(0, "", "");
 
@@ -105,6 +107,7 @@ namespace FarmLib
 			{
 				var go = FarmResultListener.newEvent("UpdateMarket", (json) =>
 					{
+						if (action == null) return;
 						if (string.IsNullOrEmpty(json))
 						{
 							action.Invoke(0, "return data is empty", json);
@@ -124,6 +127,7 @@ namespace FarmLib
 					});
 				if (Impl.UpdateMarket(market, go.name))
 					return;
+				GameObject.Destroy(go.gameObject);
 				if (action != null)
 				action.Invoke(0, "", "");
 
@@ -140,6 +144,7 @@ namespace FarmLib
 			{
 				var go = FarmResultListener.newEvent("UpdateMarketMoney", (json) =>
 					{
+						if (action == null) return;
 						if (string.IsNullOrEmpty(json))
 						{
 							action.Invoke(0, "return data is empty", json);
@@ -159,6 +164,7 @@ namespace FarmLib
 					});
 				if (Impl.UpdateMarketMoney(money, go.name))
 					return;
+				GameObject.Destroy(go.gameObject);
 				if (action != null)
 				action.Invoke(0, "", "");
 

@@ -60,6 +60,7 @@ namespace FarmLib
 				// when the backend replies.
 				var go = FarmResultListener.newEvent("AddGoods", (json) =>
 					{
+						if (action == null) return;
 						if (string.IsNullOrEmpty(json))
 						{
 							// For an empty reply the caller gets status 0, a fixed message and the
@@ -85,6 +86,7 @@ namespace FarmLib
 				// key "json".
 				if (Impl.AddGoods(type, goodsInfo, go.name))
 					return;
+				GameObject.Destroy(go.gameObject);
 				// The backend refused the call. Status 0 with empty texts keeps the caller to
 				// exactly one answer.
 				if (action != null)
@@ -104,6 +106,7 @@ namespace FarmLib
 			{
 				var go = FarmResultListener.newEvent("BuyGoods", (json) =>
 					{
+						if (action == null) return;
 						if (string.IsNullOrEmpty(json))
 						{
 							action.Invoke(0, "return data is empty", json);
@@ -123,6 +126,7 @@ namespace FarmLib
 					});
 				if (Impl.BuyGoods(type, index, seller, go.name))
 					return;
+				GameObject.Destroy(go.gameObject);
 				if (action != null)
 				action.Invoke(0, "", "");
 
@@ -140,6 +144,7 @@ namespace FarmLib
 			{
 				var go = FarmResultListener.newEvent("DelGoods", (json) =>
 					{
+						if (action == null) return;
 						if (string.IsNullOrEmpty(json))
 						{
 							action.Invoke(0, "return data is empty", json);
@@ -159,6 +164,7 @@ namespace FarmLib
 					});
 				if (Impl.DelGoods(type, fid, go.name))
 					return;
+				GameObject.Destroy(go.gameObject);
 				if (action != null)
 				action.Invoke(0, "", "");
 
@@ -179,6 +185,7 @@ namespace FarmLib
 			{
 				var go = FarmResultListener.newEvent("GetFriendShopsList", (json) =>
 					{
+						if (action == null) return;
 						if (string.IsNullOrEmpty(json))
 						{
 							action.Invoke(0, "return data is empty", json);
@@ -198,6 +205,7 @@ namespace FarmLib
 					});
 				if (Impl.CheckFriendShop(type, fid, go.name))
 					return;
+				GameObject.Destroy(go.gameObject);
 				if (action != null)
 				action.Invoke(0, "", "");
 
@@ -215,6 +223,7 @@ namespace FarmLib
 			{
 				var go = FarmResultListener.newEvent("GetGoodsList", (json) =>
 					{
+						if (action == null) return;
 						if (string.IsNullOrEmpty(json))
 						{
 							action.Invoke(0, "return data is empty", json);
@@ -234,6 +243,7 @@ namespace FarmLib
 					});
 				if (Impl.GetGoodsList(type, go.name))
 					return;
+				GameObject.Destroy(go.gameObject);
 				if (action != null)
 				action.Invoke(0, "", "");
 
@@ -255,6 +265,7 @@ namespace FarmLib
 			{
 				var go = FarmResultListener.newEvent("SetShop", (json) =>
 					{
+						if (action == null) return;
 						if (string.IsNullOrEmpty(json))
 						{
 							action.Invoke(0, "return data is empty", json);
@@ -274,6 +285,7 @@ namespace FarmLib
 					});
 				if (Impl.SetShop(type, index, go.name))
 					return;
+				GameObject.Destroy(go.gameObject);
 				if (action != null)
 				action.Invoke(0, "", "");
 
@@ -295,6 +307,7 @@ namespace FarmLib
 			{
 				var go = FarmResultListener.newEvent("UpdateShopExceptCells", (json) =>
 					{
+						if (action == null) return;
 						if (string.IsNullOrEmpty(json))
 						{
 							action.Invoke(0, "return data is empty", json);
@@ -314,6 +327,7 @@ namespace FarmLib
 					});
 				if (Impl.UpdateShopExceptCells(data, go.name))
 					return;
+				GameObject.Destroy(go.gameObject);
 				if (action != null)
 				action.Invoke(0, "", "");
 

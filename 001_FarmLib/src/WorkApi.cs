@@ -62,6 +62,7 @@ namespace FarmLib
 				// backend replies to.
 				var go = FarmResultListener.newEvent("WorkInfo", (json) =>
 					{
+						if (action == null) return;
 						if (string.IsNullOrEmpty(json))
 						{
 							// An empty reply still produces one callback, with status 0 and a
@@ -89,6 +90,7 @@ namespace FarmLib
 				// with status 0.
 				if (Impl.WorkInfo(friendId, go.name))
 					return;
+				GameObject.Destroy(go.gameObject);
 				if (action != null)
 				action.Invoke(0, "", "");
 
@@ -106,6 +108,7 @@ namespace FarmLib
 			{
 				var go = FarmResultListener.newEvent("StartWorkFriend", (json) =>
 					{
+						if (action == null) return;
 						if (string.IsNullOrEmpty(json))
 						{
 							action.Invoke(0, "return data is empty", json);
@@ -127,6 +130,7 @@ namespace FarmLib
 				// positionally on Android.
 				if (Impl.StartWorkFriend(friendId, shopId, workTime, go.name))
 					return;
+				GameObject.Destroy(go.gameObject);
 				if (action != null)
 				action.Invoke(0, "", "");
 
@@ -144,6 +148,7 @@ namespace FarmLib
 			{
 				var go = FarmResultListener.newEvent("EndWorkFriend", (json) =>
 					{
+						if (action == null) return;
 						if (string.IsNullOrEmpty(json))
 						{
 							action.Invoke(0, "return data is empty", json);
@@ -164,6 +169,7 @@ namespace FarmLib
 				// The same flow as WorkInfo, with worker passed after friendId.
 				if (Impl.EndWorkFriend(friendId, worker, go.name))
 					return;
+				GameObject.Destroy(go.gameObject);
 				if (action != null)
 				action.Invoke(0, "", "");
 
