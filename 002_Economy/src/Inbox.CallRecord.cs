@@ -17,10 +17,9 @@ public class Contact {
             Name = (string)a_data["first"];
         }
 
-        // Without "first", Name is null and this yields a leading space before the last name.
         if (a_data.ContainsKey("last"))
         {
-            Name += " " + (string)a_data["last"];
+            Name = (string.IsNullOrEmpty(Name) ? "" : Name + " ") + (string)a_data["last"];
         }
 
         if (a_data.ContainsKey("mobile"))
