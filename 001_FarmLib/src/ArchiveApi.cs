@@ -65,7 +65,7 @@ namespace FarmLib
                 return;
             }
 
-            var tmp = FarmResultListener.newEvent("RmArchive",
+            var tmp = FarmResultListener.newEvent("GetArchive",
                 s =>
                 {
                     if (action == null) return;
@@ -235,7 +235,7 @@ namespace FarmLib
                 return;
             }
 
-            var tmp = FarmResultListener.newEvent("SetArchive",
+            var tmp = FarmResultListener.newEvent("GetTargetArchive",
                 s =>
                 {
                     if (action == null) return;
