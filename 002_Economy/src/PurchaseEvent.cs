@@ -12,7 +12,6 @@ public class PurchaseEvent : EntityEvent {
 	/// Name and Value both get the same string, e.g. PURCHASE_BEGIN_EVENT.
 	/// </summary>
 	public static PurchaseEvent CreateEvent(string value) {
-		PurchaseEvent purEvent = new PurchaseEvent { Name = value, Value = value };
-		return purEvent;
+		return new PurchaseEvent { Name = value, Value = value };
 	}
 }

@@ -15,7 +15,7 @@ public class SpawnTreasureChest : SVTouchBehavior {
 	/// </summary>
 	public override bool OnTouch(SVGestureEvent gesture)
 	{
-		if (gesture as SVTapEvent != null && chestPrefab != null)
+		if (gesture is SVTapEvent && chestPrefab != null)
 		{
 			var src = Instantiate(chestPrefab.gameObject) as GameObject;
 			var chest = src.GetComponent<TreasureChestController>();
